@@ -1,0 +1,11 @@
+using UnityEngine;
+
+public class GameSounds : MonoBehaviour
+{
+    public AudioSource clickSound;
+
+    public void ButtonClick()
+    {
+        clickSound.Play();
+    }
+}
