@@ -56,7 +56,7 @@ while (Console.ReadLine() is { } line)
     truck.SendMessage("Update");
     var tasks = panel.Tasks.Select((task, i) => (task.transform.GetChild(1).gameObject.activeSelf ? "locked" : "") + (panel.LevelStars[i].activeSelf
         ? string.Concat(Enumerable.Range(0, 3).Select(star => panel.LevelStars[i].transform.GetChild(star).GetComponent<Image>().color == Color.yellow ? '*' : '-')) : ""));
-    var shown = new[] { panel.gameObject, panel.BlackOut, panel.LoadingSpin }.Where(shown => shown.activeSelf).Select(shown => shown.name);
+    var shown = new[] { panel.gameObject, panel.BlackOut, panel.LoadingSpin }.Where(part => part.activeSelf).Select(part => part.name);
     Console.WriteLine($"{string.Join(" ", tasks)}; {string.Join(" ", shown)}; steeringWheelControl {controller.steeringWheelControl} {swich.switchBTN.sprite.name}; "
         + $"{truck.transform.position} {truck.transform.rotation} enabled {controller.enabled}");
 }
