@@ -47,8 +47,9 @@ while (Console.ReadLine() is { } line)
 {
     if (line.StartsWith("task "))
     {
-        panel.SelectLevelNum(int.Parse(line[5..]));
-        panel.SelectBus(panel.Tasks[int.Parse(line[5..])]);
+        int number = int.Parse(line[5..]);
+        panel.SelectLevelNum(number);
+        panel.SelectBus(panel.Tasks[number]);
     }
     if (line == "close") panel.Close();
     if (line == "switch") swich.changeController();
