@@ -71,10 +71,10 @@ public class TaskSelection : MonoBehaviour {
         PlayerPrefs.SetInt("SelectedTask", LNum);
     }
 
-    public void SelectBus(GameObject bus)
+    public void SelectBus(GameObject task)
     {
         // A task whose lock overlay is active does nothing when pressed.
-        if (bus.transform.GetChild(1).gameObject.activeSelf)
+        if (task.transform.GetChild(1).gameObject.activeSelf)
         {
         }
         else
