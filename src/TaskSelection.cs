@@ -54,8 +54,7 @@ public class TaskSelection : MonoBehaviour {
 
     public void StarAssignment(int LNo)
     {
-        string StarNumStr = "Star" + LNo;
-        int starNum = PlayerPrefs.GetInt(StarNumStr);
+        int starNum = PlayerPrefs.GetInt("Star" + LNo);
         // Colours the first starNum star children yellow and never resets any.
         for (int i = 0; i < starNum; i++)
         {
